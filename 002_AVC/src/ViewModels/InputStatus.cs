@@ -28,7 +28,6 @@ using IxvoVex.WAS;
 using MediaHelpers;
 using Windows.Media.Core;
 using Windows.Media.Playback;
-using PInvoke;
 using Microsoft.UI.Xaml.Input;
 using AVC.ViewModels;
 

@@ -1,4 +1,5 @@
 using AVC.Data;
+using IxvoVex.Utilities;
 using MediaHelpers.Transcoders;
 using Microsoft.UI;
 using Microsoft.UI.Xaml;
