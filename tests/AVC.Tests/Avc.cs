@@ -109,7 +109,7 @@ namespace AVC.Tests
             if (video)
                 args.AddRange(new[] { "-f", "lavfi", "-i", $"testsrc=size={size}:rate=25:duration={seconds}" });
             for (var i = 0; i < audios; i++)
-                args.AddRange(new[] { "-f", "lavfi", "-i", $"sine=frequency={440 * (i + 1)}:duration={seconds}" });
+                args.AddRange(new[] { "-f", "lavfi", "-i", $"sine=frequency={440 * (i + 1)}:sample_rate={44100 / (i + 1)}:duration={seconds}" });
             if (subtitle)
             {
                 var srt = Path.Combine(Samples, name + ".srt");
