@@ -21,7 +21,7 @@ internal class DurationConverter : Microsoft.UI.Xaml.Data.IValueConverter
         // "02:03:04"; here it shows as "1.02:03:04".
         if (t.TotalDays >= 1)
         {
-            return t.ToString(@"d.hh\:mm\:ss");
+            return t.ToString(@"d\.hh\:mm\:ss");
         }
         return t.ToString(@"hh\:mm\:ss");
     }
