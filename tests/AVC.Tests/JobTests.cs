@@ -183,6 +183,12 @@ namespace AVC.Tests
             Host.Invoke(() => Settings.SetValue(Settings.SkipKey, false));
             Assert.Equal(Output("convert.mkv"), again.OutputFile.Path);
             Assert.Single(Directory.GetFiles(Path.Combine(Avc.Videos, "AVC"), "convert*"));
+
+            Avc.Reset();
+            var unique = AddOne(Avc.Sample("convert.mp4"));
+            ClickConvert();
+            Avc.WaitFor(() => unique.StatusType == InputStatus.Completed, 120);
+            Assert.Equal(Output("convert (2).mkv"), unique.OutputFile.Path);
             ChooseFormat("MP4");
         }
 
@@ -267,8 +273,18 @@ namespace AVC.Tests
                 Avc.Find<ComboBox>("SpeedCBB", settings).SelectedIndex = 4;
                 Avc.Find<CheckBox>("AllTrackCB", settings).IsChecked = false;
                 Avc.Find<CheckBox>("SubCB", settings).IsChecked = false;
-                ((Button)((FrameworkElement)window.Content).FindName("SettingsBtn")).Flyout.Hide();
             });
+
+            var folder = Directory.CreateDirectory(Path.Combine(Avc.Root, "chosen")).FullName;
+            var original = Host.Invoke(() => Globals.DestinationFolder.Path);
+            Host.FolderAnswers.Enqueue(folder);
+            Avc.Click("OpenFolderBtn", settings);
+            Avc.WaitFor(() => Globals.DestinationFolder.Path == folder, 20);
+            Assert.Equal(folder, Host.Invoke(() => Settings.GetValue(Settings.DownloadFolderKey)));
+            Host.FolderAnswers.Enqueue(original);
+            Avc.Click("OpenFolderBtn", settings);
+            Avc.WaitFor(() => Globals.DestinationFolder.Path == original, 20);
+            Host.Invoke(() => ((Button)((FrameworkElement)window.Content).FindName("SettingsBtn")).Flyout.Hide());
         }
 
         [Fact]
