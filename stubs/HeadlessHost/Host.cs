@@ -41,7 +41,7 @@ namespace HeadlessHost
         /// </summary>
         public static ConcurrentQueue<string> FolderAnswers { get; } = new();
 
-        public static Size WindowSize { get; set; } = new Size(1280, 800);
+        private static readonly Size WindowSize = new Size(1280, 800);
 
         /// <summary>
         /// Starts the UI thread and, on it, the application that the factory makes, as Uno's
@@ -80,8 +80,6 @@ namespace HeadlessHost
         /// The windows created so far, oldest first.
         /// </summary>
         public static Window Window(int index) => Invoke(() => _windows[index]);
-
-        public static int WindowCount => Invoke(() => _windows.Count);
 
         public static T Invoke<T>(Func<T> func)
         {

@@ -159,7 +159,7 @@ namespace AVC.Tests
             Assert.Equal(new[] { 0 }, Host.Invoke(() => item.SelectedVideos.Select(v => v.Index).ToList()));
 
             // With the setting off, a settings update goes back to the first track. (With it on, the
-            // selector calls ListView.SelectAll, which Uno's ListView does not carry out.)
+            // selector calls ListView.SelectAll, which Uno marks NotImplemented.)
             Host.Invoke(() => Settings.InvokeAllTrackSettingsUpdates());
             Assert.Equal(new[] { 1 }, Host.Invoke(() => item.SelectedAudios.Select(a => a.Index).ToList()));
         }
