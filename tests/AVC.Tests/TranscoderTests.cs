@@ -100,8 +100,8 @@ namespace AVC.Tests
             profile.SelectedAudios = null;
             var audioOnly = Output(".mkv");
             Assert.Equal(AsyncStatus.Completed, await Ended(MyMediaTranscoder.TranscodeUsingFFmpeg(File(Avc.Sample("tracks.mkv", audios: 2, subtitle: true)), audioOnly, profile,
-                TimeSpan.FromSeconds(2), null, CancellationToken.None, Speed.UltraFast, false, false, HWProvider.None, false)));
-            Assert.Equal(new[] { "audio:aac" }, Avc.Streams(audioOnly.Path));
+                TimeSpan.FromSeconds(2), null, CancellationToken.None, Speed.UltraFast, true, false, HWProvider.None, false)));
+            Assert.Equal(new[] { "audio:aac", "subtitle:subrip" }, Avc.Streams(audioOnly.Path));
         }
 
         [Fact]
