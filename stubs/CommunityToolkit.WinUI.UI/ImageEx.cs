@@ -32,7 +32,7 @@ namespace CommunityToolkit.WinUI.UI.Controls
 
         public Stretch Stretch { get => _image.Stretch; set => _image.Stretch = value; }
         public bool WaitUntilLoaded { get; }
-        public new bool IsInitialized { get; private set; }
+        public bool IsInitialized { get; private set; }
         public int DecodePixelHeight { get; set; }
         public DecodePixelType DecodePixelType { get; set; }
         public int DecodePixelWidth { get; set; }
