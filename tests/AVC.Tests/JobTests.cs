@@ -118,6 +118,7 @@ namespace AVC.Tests
         {
             ChooseFormat("WEBM");
             var webm = Host.Invoke(() => (Format)InChooser<ComboBox>("FormatCBB").SelectedItem);
+            Avc.WaitFor(() => Host.Texts(InChooser<ComboBox>("FormatCBB")).Contains("WEBM"), 10);
             Host.Invoke(() =>
             {
                 Assert.Same(webm.VideoCodecs, InChooser<ComboBox>("VideoCodecsCBB").ItemsSource);
