@@ -68,7 +68,7 @@ namespace AVC.Tests
         {
             var output = Output(".webm");
             var progress = new ConcurrentBag<double>();
-            var profile = Profile(MyFormats.WEBM, MyCodecs.VP8, MyCodecs.OPUS, 160);
+            var profile = Profile(MyFormats.WEBM, MyCodecs.VP8, MyCodecs.OPUS, 161);
 
             var action = MyMediaTranscoder.TranscodeUsingFFmpeg(File(Avc.Sample("plain.mp4")), output, profile, TimeSpan.FromSeconds(2),
                 p => progress.Add(p), CancellationToken.None, Speed.UltraFast, false, false, HWProvider.None, false);
