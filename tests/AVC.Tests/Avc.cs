@@ -27,6 +27,7 @@ namespace AVC.Tests
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "avc-tests-" + Guid.NewGuid().ToString("N"));
         public static readonly string Videos = Path.Combine(Root, "Videos");
         public static readonly string Samples = Path.Combine(Root, "samples");
+        public static readonly string LocalState = Path.Combine(Root, "data", "AVC", "LocalState");
 
         private static bool _started;
 
@@ -42,6 +43,9 @@ namespace AVC.Tests
                 _started = true;
             }
             Directory.CreateDirectory(Samples);
+            var settings = Directory.CreateDirectory(Path.Combine(LocalState, "Settings")).FullName;
+            File.WriteAllText(Path.Combine(settings, "temp-left"), "");
+            File.WriteAllText(Path.Combine(settings, "kept"), "");
             Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "home"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "data"));
             Environment.SetEnvironmentVariable("XDG_VIDEOS_DIR", Videos);

@@ -306,13 +306,14 @@ namespace AVC.Tests
         {
             var failed = new MediaVM { FileData = Host.Run(async () => await Windows.Storage.StorageFile.GetFileFromPathAsync(Avc.Sample("plain.mp4"))), StatusType = InputStatus.Failed, Error = "failed before" };
             Host.Run(async () => { await HistoryManager.LogFailed(new[] { failed }); return true; });
-            var history = Path.Combine(Avc.Root, "data", "AVC", "LocalState", "failed_list.json");
+            var history = Path.Combine(Avc.LocalState, "failed_list.json");
+            Assert.True(File.Exists(history));
 
             Host.Invoke(() => new MainWindow().Activate());
             Avc.WaitFor(() => Avc.Page.IsLoaded && Avc.Items.Count == 1 && Avc.Items[0].Metadata != null);
             Assert.Equal((InputStatus.Failed, "failed before"), (Avc.Items[0].StatusType, Avc.Items[0].Error));
             Assert.Equal(Avc.Sample("plain.mp4"), Avc.Items[0].FileData.Path);
-            Assert.Empty(Host.Run(async () => await HistoryManager.GetFailed()));
+            Avc.WaitFor(() => !File.Exists(history), 20);
         }
     }
 }

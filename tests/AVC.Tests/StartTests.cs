@@ -30,6 +30,7 @@ namespace AVC.Tests
                 Assert.Equal(3, Settings.GetValue(Settings.RateCountKey));
             });
             Assert.Equal(Path.Combine(Avc.Videos, "AVC"), Host.Invoke(() => Globals.DestinationFolder.Path));
+            Assert.Equal(new[] { "kept" }, Directory.GetFiles(Path.Combine(Avc.LocalState, "Settings")).Select(Path.GetFileName));
 
             var formats = JsonConvert.DeserializeObject<Format[]>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Data", "formats.json")));
             var chooser = Avc.Find<ComboBox>("FormatCBB", Avc.Find<AVC.UserControls.ProfileChooser>("ProfileSelector"));
