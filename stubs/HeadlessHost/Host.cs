@@ -52,8 +52,7 @@ namespace HeadlessHost
             _uiThread = new Thread(Loop) { IsBackground = true, Name = "UI" };
             _uiThread.Start();
 
-            var dispatching = typeof(Microsoft.UI.Dispatching.DispatcherQueue).Assembly.GetType("Uno.UI.Dispatching.NativeDispatcher")
-                ?? Type.GetType("Uno.UI.Dispatching.NativeDispatcher, Uno.UI.Dispatching", true);
+            var dispatching = Type.GetType("Uno.UI.Dispatching.NativeDispatcher, Uno.UI.Dispatching", true);
             dispatching.GetField("HasThreadAccessOverride", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
                 .SetValue(null, (Func<bool>)(() => Thread.CurrentThread == _uiThread));
             var priority = dispatching.Assembly.GetType("Uno.UI.Dispatching.NativeDispatcherPriority");
@@ -70,7 +69,6 @@ namespace HeadlessHost
                 RegisterWindows();
                 RegisterPickers();
                 Application.Start(_ => createApp());
-                return true;
             });
 
             WaitFor(() => _windows.Count > 0 && _windows[0].Content?.XamlRoot != null, TimeSpan.FromSeconds(60));
