@@ -83,7 +83,7 @@ namespace AVC.Tests
         }
 
         /// <summary>
-        /// Empties the list through Clear, and the output folder, for the next test.
+        /// Closes any dialog and empties the list through Clear, for the next test.
         /// </summary>
         public static void Reset()
         {
