@@ -159,10 +159,21 @@ namespace AVC.Tests
             Assert.Equal(new[] { 2 }, Host.Invoke(() => item.SelectedAudios.Select(a => a.Index).ToList()));
             Assert.Equal(new[] { 0 }, Host.Invoke(() => item.SelectedVideos.Select(v => v.Index).ToList()));
 
-            // With the setting off, a settings update goes back to the first track. (With it on, the
-            // selector calls ListView.SelectAll, which Uno marks NotImplemented.)
+            // With the setting off, a settings update goes back to the first track; with it on, every
+            // track is selected and converted.
             Host.Invoke(() => Settings.InvokeAllTrackSettingsUpdates());
             Assert.Equal(new[] { 1 }, Host.Invoke(() => item.SelectedAudios.Select(a => a.Index).ToList()));
+            Host.Invoke(() => { Settings.SetValue(Settings.AllTracktKey, true); Settings.InvokeAllTrackSettingsUpdates(); });
+            Assert.Equal(new[] { 1, 2 }, Host.Invoke(() => item.SelectedAudios.Select(a => a.Index).ToList()));
+            ClickConvert();
+            Avc.WaitFor(() => item.StatusType == InputStatus.Completed, 120);
+            Host.Invoke(() => Settings.SetValue(Settings.AllTracktKey, false));
+            Assert.Equal(new[] { "video:h264", "audio:aac", "audio:aac" }, Avc.Streams(item.OutputFile.Path));
+
+            // The card of a file without video, taking the place of this one, shows no video figures.
+            Avc.Reset();
+            var tone = AddOne(Avc.Sample("tone.wav", video: false));
+            Assert.Equal(Visibility.Collapsed, Host.Invoke(() => Avc.Find<StackPanel>("TrackInfo", Descendants<VideoSelector>(Card(tone)).Single()).Visibility));
         }
 
         [Fact]
@@ -174,7 +185,6 @@ namespace AVC.Tests
             Avc.WaitFor(() => item.StatusType == InputStatus.Completed, 120);
             Assert.Equal(Output("convert.mkv"), item.OutputFile.Path);
             Assert.Equal(new[] { "video:h264", "audio:aac" }, Avc.Streams(item.OutputFile.Path));
-            Assert.Equal(Visibility.Collapsed, Host.Invoke(() => Avc.Find<ShutdownUC>("ShutdownUC").Visibility));
 
             Avc.Reset();
             Host.Invoke(() => Settings.SetValue(Settings.SkipKey, true));

@@ -63,7 +63,7 @@ namespace AVC.UserControls
                         // Follows the "convert all tracks" setting: select every track, otherwise
                         // only the first.
                         if ((bool)Settings.GetValue("encode-alltrack"))
-                            LV.SelectAll();
+                            foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                         else
                             LV.SelectedIndex = 0;
                     }
@@ -95,7 +95,7 @@ namespace AVC.UserControls
                 if (!IsDisabled)
                 {
                     if ((bool)Settings.GetValue("encode-alltrack"))
-                        LV.SelectAll();
+                        foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                     else
                         LV.SelectedIndex = 0;
 

@@ -46,7 +46,7 @@ namespace AVC.UserControls
                         LV.ItemsSource = _videos;
                         if ((bool)Settings.GetValue("encode-alltrack"))
                         {
-                            LV.SelectAll();
+                            foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                         }
                         else
                         {
@@ -85,7 +85,7 @@ namespace AVC.UserControls
                 {
                     if ((bool)Settings.GetValue("encode-alltrack"))
                     {
-                        LV.SelectAll();
+                        foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                     }
                     else
                     {
@@ -148,7 +148,7 @@ namespace AVC.UserControls
                 }
                 else
                 {
-                    TrackInfo.Visibility = Microsoft.UI.Xaml.Visibility.Visible;
+                    TrackInfo.Visibility = Microsoft.UI.Xaml.Visibility.Collapsed;
                     NoTrack.Visibility = Microsoft.UI.Xaml.Visibility.Visible;
                     AllTracksTB.Visibility = Microsoft.UI.Xaml.Visibility.Collapsed;
                     _subtype = "None";
