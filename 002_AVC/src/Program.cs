@@ -1,21 +1,17 @@
 using System;
-using Uno.UI.Hosting;
+using Microsoft.UI.Xaml;
 
 namespace AVC
 {
     public static class Program
     {
         /// <summary>
-        /// The start that a platform host runs: Uno's host builder with App.
+        /// The start that WinUI's generated entry point makes: the application with App.
         /// </summary>
         [STAThread]
         public static void Main(string[] args)
         {
-            var host = UnoPlatformHostBuilder.Create()
-                .App(() => new App())
-                .Build();
-
-            host.Run();
+            Application.Start(_ => new App());
         }
     }
 }

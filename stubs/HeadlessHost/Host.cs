@@ -44,10 +44,10 @@ namespace HeadlessHost
         private static readonly Size WindowSize = new Size(1280, 800);
 
         /// <summary>
-        /// Starts the UI thread and, on it, the application that the factory makes, as Uno's
-        /// Application.Start does. Returns once the first window is laid out.
+        /// Starts the UI thread, registers the stand-ins and, on that thread, runs AVC's own entry
+        /// point with the arguments. Returns once the first window is laid out.
         /// </summary>
-        public static void Start(Func<Application> createApp, Assembly entryAssembly)
+        public static void Start(string[] args)
         {
             _uiThread = new Thread(Loop) { IsBackground = true, Name = "UI" };
             _uiThread.Start();
@@ -61,14 +61,14 @@ namespace HeadlessHost
             dispatchField.SetValue(null, Delegate.CreateDelegate(dispatchField.FieldType, dispatch));
 
             typeof(Windows.ApplicationModel.Package).GetMethod("SetEntryAssembly", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
-                .Invoke(null, new object[] { entryAssembly });
+                .Invoke(null, new object[] { typeof(AVC.Program).Assembly });
 
             Invoke(() =>
             {
                 RegisterDrawing();
                 RegisterWindows();
                 RegisterPickers();
-                Application.Start(_ => createApp());
+                AVC.Program.Main(args);
             });
 
             WaitFor(() => _windows.Count > 0 && _windows[0].Content?.XamlRoot != null, TimeSpan.FromSeconds(60));

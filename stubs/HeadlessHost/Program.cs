@@ -1,4 +1,4 @@
-// Stand-in for the Uno platform host's program: starts AVC's App as AVC's entry point does, prints
+// Stand-in for the Uno platform host's program: starts AVC through its own entry point, prints
 // the text the window shows once laid out, and runs until its standard input closes.
 using System;
 using System.Threading;
@@ -9,7 +9,7 @@ namespace HeadlessHost
     {
         public static void Main(string[] args)
         {
-            Host.Start(() => new AVC.App(), typeof(AVC.App).Assembly);
+            Host.Start(args);
             Thread.Sleep(1000);
             foreach (var text in Host.Texts(Host.Window(0).Content))
                 Console.WriteLine(text);

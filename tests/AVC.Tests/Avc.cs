@@ -49,7 +49,7 @@ namespace AVC.Tests
             Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "home"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Root, "data"));
             Environment.SetEnvironmentVariable("XDG_VIDEOS_DIR", Videos);
-            Host.Start(() => new App(), typeof(App).Assembly);
+            Host.Start(Array.Empty<string>());
             Host.WaitFor(() => MainPage.Self?.IsLoaded == true && ((TextBlock)Page.FindName("SupportedTB")).Text.Length > 0, TimeSpan.FromSeconds(30));
         }
 
