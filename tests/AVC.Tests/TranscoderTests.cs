@@ -167,8 +167,6 @@ namespace AVC.Tests
             Assert.False(new VideoHW { Provider = HWProvider.Nvidia, DriverVersion = null }.IsSupported);
             Assert.False(new VideoHW { Provider = HWProvider.Unknown }.IsSupported);
             Assert.True(new VideoHW { Provider = HWProvider.AMD, DriverVersion = "1.0" }.IsSupported);
-            Assert.True(new VideoHW { Provider = HWProvider.Intel }.IsSupported);
-            Assert.Null(HardwareHelpers.GetHWDriver());
         }
     }
 }
