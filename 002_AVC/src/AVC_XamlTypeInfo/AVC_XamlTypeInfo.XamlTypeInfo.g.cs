@@ -1295,11 +1295,11 @@ namespace AVC.AVC_XamlTypeInfo
         }
         private object get_41_ProLicenseVM_Data(object instance)
         {
-            return (global::Windows.Services.Store.StoreProduct)((global::IxvoVex.WAS.AddOns.Data.ProLicenseVM)instance).Data;
+            return ((global::IxvoVex.WAS.AddOns.Data.ProLicenseVM)instance).Data;
         }
         private void set_41_ProLicenseVM_Data(object instance, object Value)
         {
-            ((global::IxvoVex.WAS.AddOns.Data.ProLicenseVM)instance).Data = (global::Windows.Services.Store.StoreProduct)Value;
+            ((global::IxvoVex.WAS.AddOns.Data.ProLicenseVM)instance).Data = (dynamic)Value;
         }
         private object get_42_ProLicenseVM_Theme(object instance)
         {
