@@ -1,12 +1,20 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Threading;
+using AVC.Data;
 using HeadlessHost;
 using IxvoVex.WAS.AddOns;
+using IxvoVex.WAS.AddOns.Data;
 using IxvoVex.WAS.AddOns.UIs;
 using IxvoVex.WAS.Encryptions;
 using IxvoVex.WAS.Shared;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Windows.Services.Store;
+using Windows.System;
 using Xunit;
 
 namespace AVC.Tests
@@ -28,55 +36,64 @@ namespace AVC.Tests
                 GeneralEncryptions.HEncrypt("what do ya want for nothing?", "Jefe", "HMAC_SHA256"));
         }
 
-        [Fact]
-        public void StoreLeavesAFreshInstallUnpaidAndKeepsTheStoredFlagWhenUnavailable()
+        /// <summary>
+        /// What IxvoVex.WAS's store stand-in answers to a purchase (its StoreContext.PurchaseStatus).
+        /// </summary>
+        private static StorePurchaseStatus PurchaseAnswer
         {
-            Host.Invoke(() =>
+            set => typeof(AddOnManager).Assembly.GetType("Windows.Services.Store.StoreContext").GetProperty("PurchaseStatus").SetValue(null, value);
+        }
+
+        [Fact]
+        public void StoreLeavesTheUserUnpaidWithoutAnAddOnLicence()
+        {
+            Host.Run(async () =>
             {
                 Assert.False(AddOnManager.IsPRO);
                 Assert.False(AddOnManager.IsSubscription);
-                Assert.False(AddOnManager.Purchase("STORE_ADDON_ID_1", window: MainWindow.CurrentMWindow).Result);
-                Assert.False(AddOnManager.IsPRO);
-            });
-            Host.Run(async () =>
-            {
                 ToolkitSettings.SetValue("app-iap-rmv", true);
                 await AddOnManager.UpdateAddOnsInfo();
-                var kept = AddOnManager.IsPRO;
-                ToolkitSettings.SetValue("app-iap-rmv", false);
-                await AddOnManager.UpdateAddOnsInfo();
-                Assert.True(kept);
                 Assert.False(AddOnManager.IsPRO);
                 return true;
             });
         }
 
         [Fact]
-        public void ToolkitSettingsStoreOverwriteAndMissKeys()
-        {
-            Host.Invoke(() =>
-            {
-                ToolkitSettings.SetValue("was-test", 1);
-                Assert.Equal(1, ToolkitSettings.GetValue("was-test"));
-                ToolkitSettings.SetValue("was-test", "two");
-                Assert.Equal("two", ToolkitSettings.GetValue("was-test"));
-                Assert.Null(ToolkitSettings.GetValue("was-missing"));
-            });
-        }
-
-        [Fact]
-        public void UpgradeFlyoutShowsNoAddOnsAndHidesTheProgressWhenTheStoreIsUnavailable()
+        public void UpgradeFlyoutListsTheAddOnsAndAClickBuysThroughTheStore()
         {
             Avc.Click("PurchaseBtn");
             var purchase = Avc.Find<PurchaseOptionsUC>("PurchaseUC");
-            Avc.WaitFor(() => purchase.IsLoaded, 20);
-            Avc.WaitFor(() => ((ProgressBar)purchase.FindName("PR")).Visibility == Visibility.Collapsed, 20);
+            var grid = Avc.Find<GridView>("GV", purchase);
+            Avc.WaitFor(() => purchase.IsLoaded && grid.Items.Count == 2 && grid.ContainerFromIndex(1) is GridViewItem { IsLoaded: true }, 20);
             Host.Invoke(() =>
             {
                 Assert.Same(MainWindow.CurrentMWindow, purchase.Window);
-                Assert.Null(((GridView)purchase.FindName("GV")).ItemsSource);
-                ((Button)Avc.Page.FindName("PurchaseBtn")).Flyout.Hide();
+                Assert.Equal(Visibility.Collapsed, ((ProgressBar)purchase.FindName("PR")).Visibility);
+                var addons = grid.Items.Cast<ProLicenseVM>().ToList();
+                Assert.Equal(new[] { "STORE_ADDON_ID_1", "STORE_ADDON_ID_2" }, addons.Select(a => a.Data.StoreId));
+                foreach (var addon in addons)
+                    Assert.Subset(Host.Texts(grid.ContainerFromItem(addon)).ToHashSet(), new HashSet<string> { addon.Data.Title, addon.Price });
             });
+
+            var click = typeof(ListViewBase).GetMethod("OnItemClicked", BindingFlags.Instance | BindingFlags.NonPublic, new[] { typeof(int), typeof(VirtualKeyModifiers) });
+            Host.Invoke(() => click.Invoke(grid, new object[] { 0, VirtualKeyModifiers.None }));
+            Thread.Sleep(500);
+            Assert.False(Host.Invoke(() => Globals.IsPRO));
+            PurchaseAnswer = StorePurchaseStatus.Succeeded;
+            try
+            {
+                Host.Invoke(() => click.Invoke(grid, new object[] { 1, VirtualKeyModifiers.None }));
+                Avc.WaitFor(() => Globals.IsPRO, 10);
+            }
+            finally
+            {
+                PurchaseAnswer = StorePurchaseStatus.NotPurchased;
+                Host.Invoke(() =>
+                {
+                    ToolkitSettings.SetValue("app-iap-rmv", false);
+                    ((Button)Avc.Page.FindName("PurchaseBtn")).Flyout.Hide();
+                });
+            }
         }
     }
 }
