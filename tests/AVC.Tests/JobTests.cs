@@ -170,6 +170,19 @@ namespace AVC.Tests
             Host.Invoke(() => Settings.SetValue(Settings.AllTracktKey, false));
             Assert.Equal(new[] { "video:h264", "audio:aac", "audio:aac" }, Avc.Streams(item.OutputFile.Path));
 
+            // A video selector taken off the page stops following the setting, and follows it again
+            // once it is back.
+            var video = Descendants<VideoSelector>(Card(item)).Single();
+            var slot = Host.Invoke(() => (Panel)video.Parent);
+            var chosen = Host.Invoke(() => { slot.Children.Remove(video); return item.SelectedVideos; });
+            Avc.WaitFor(() => !Host.Invoke(() => video.IsLoaded), 10);
+            Host.Invoke(() => Settings.InvokeAllTrackSettingsUpdates());
+            Assert.Same(chosen, Host.Invoke(() => item.SelectedVideos));
+            Host.Invoke(() => slot.Children.Add(video));
+            Avc.WaitFor(() => Host.Invoke(() => video.IsLoaded), 10);
+            Host.Invoke(() => Settings.InvokeAllTrackSettingsUpdates());
+            Assert.NotSame(chosen, Host.Invoke(() => item.SelectedVideos));
+
             // The card of a file without video, taking the place of this one, shows no video figures.
             Avc.Reset();
             var tone = AddOne(Avc.Sample("tone.wav", video: false));

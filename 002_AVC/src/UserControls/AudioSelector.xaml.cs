@@ -84,7 +84,10 @@ namespace AVC.UserControls
         {
             this.InitializeComponent();
 
-            Settings.AllTrackSettingsUpdated += AllTrackSettingsUpdated;
+            // Subscribed only while on the page, so the static event does not keep a removed
+            // selector alive.
+            this.Loaded += (s, e) => Settings.AllTrackSettingsUpdated += AllTrackSettingsUpdated;
+            this.Unloaded += (s, e) => Settings.AllTrackSettingsUpdated -= AllTrackSettingsUpdated;
 
         }
 

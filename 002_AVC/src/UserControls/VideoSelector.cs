@@ -69,7 +69,10 @@ namespace AVC.UserControls
         {
             this.InitializeComponent();
 
-            Settings.AllTrackSettingsUpdated += AllTrackSettingsUpdated;
+            // Subscribed only while on the page, so the static event does not keep a removed
+            // selector alive.
+            Loaded += (s, e) => Settings.AllTrackSettingsUpdated += AllTrackSettingsUpdated;
+            Unloaded += (s, e) => Settings.AllTrackSettingsUpdated -= AllTrackSettingsUpdated;
         }
 
         ~VideoSelector()
