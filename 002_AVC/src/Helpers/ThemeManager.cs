@@ -66,9 +66,10 @@ namespace AVC.Helpers
             (Application.Current.Resources["SystemControlRevealFocusVisualBrush"] as SolidColorBrush).Color = t;
 
             // ToList copies the matching entries first, because the loop writes into brushes while
-            // walking the dictionary. The key match is case-insensitive and runs last, so it
-            // overwrites the shaded brushes set above with the base colour t.
-            foreach (var r in Application.Current.Resources.Where(r => r.Key.ToString().ToLower().Contains("accent")).ToList())
+            // walking the dictionary. The key match is case-insensitive and skips the shaded
+            // brushes set above, so they keep their shades instead of the base colour t.
+            var shaded = new[] { "AccentFillColorDefaultBrush", "AccentFillColorSecondaryBrush", "AccentFillColorTertiaryBrush", "AccentTextFillColorPrimaryBrush", "AccentTextFillColorSecondaryBrush" };
+            foreach (var r in Application.Current.Resources.Where(r => r.Key.ToString().ToLower().Contains("accent") && !shaded.Contains(r.Key.ToString())).ToList())
             {
                 SolidColorBrush item = r.Value as SolidColorBrush;
                 if (item != null)
