@@ -149,8 +149,9 @@ namespace AVC.UserControls
                 process.BeginErrorReadLine();
 
                 // The command is typed into cmd's standard input instead of being passed as
-                // arguments.
+                // arguments; closing the input then lets cmd exit once the command has run.
                 process.StandardInput.WriteLine(cmd);
+                process.StandardInput.Close();
                 process.WaitForExit();
             }
         }
