@@ -120,11 +120,11 @@ namespace AVC.Pages
                 SupportedTB.Text = string.Join(", ", extensions.OrderBy(c => c));
 
                 // The stored folder is a path string. GetFolderFromPathAsync throws if that path
-                // is no longer reachable, and the catch below ends the rest of this method.
+                // is no longer reachable; the default folder is then kept and the rest still runs.
                 var d = Settings.GetValue("download-folder-0");
                 if (d != null)
                 {
-                    Globals.DestinationFolder = await StorageFolder.GetFolderFromPathAsync(d as string);
+                    try { Globals.DestinationFolder = await StorageFolder.GetFolderFromPathAsync(d as string); } catch { }
                 }
 
                 var failedHistory = await HistoryManager.GetFailed();
@@ -407,10 +407,12 @@ namespace AVC.Pages
                 // running, two more NotStarted items are started.
                 if (ProcessingList.Count < _maxProcessingCount && _converting)
                 {
-                    // The count is taken once, because ProcessingList grows inside the loop.
+                    // The count is taken once, because ProcessingList grows inside the loop. The live
+                    // count is checked too, since a finishing job may call Queue during the delay
+                    // below, and a Stop during that delay ends the loop.
                     var size = ProcessingList.Count;
 
-                    for (var i = 0; i < _maxProcessingCount - size; i++)
+                    for (var i = 0; i < _maxProcessingCount - size && ProcessingList.Count < _maxProcessingCount && _converting; i++)
                     {
                         var item = _itemList.FirstOrDefault(c => c.StatusType == InputStatus.NotStarted);
                         if (item == null)
@@ -664,6 +666,7 @@ namespace AVC.Pages
                                                 await desFile.DeleteAsync(StorageDeleteOption.PermanentDelete);
                                             }
 
+                                            ProcessingList.Add(data);
                                             await Convert(data, profile, true, true);
                                             break;
                                         }
