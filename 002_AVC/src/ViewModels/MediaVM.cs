@@ -73,6 +73,11 @@ namespace AVC.ViewModels
         {
             try
             {
+                // The elapsed time comes first, so it keeps counting when the rate below throws.
+                TimeSpan timeEla = DateTime.Now - this._startedTime;
+                TimeElapsed = ParseTimeSpan(timeEla);
+                NotifyPropertyChanged(nameof(this.TimeElapsed));
+
                 var filtered = this._timeLogger.Where(c => c.Value >= DateTime.Now - TimeSpan.FromSeconds(_timeToCalculate));
 
                 // With fewer than two recent samples, fall back to the window ending at the last
@@ -83,26 +88,25 @@ namespace AVC.ViewModels
                 }
                 else
                 {
-                    filtered = _timeLogger;
+                    // The recent window is kept, taken once so First and Last read the same samples.
+                    filtered = filtered.ToList();
                 }
 
                 // Zero elapsed time or no progress change gives an infinite or NaN rate;
-                // TimeSpan.FromSeconds then throws and the empty catch leaves the previous text
-                // shown.
+                // TimeSpan.FromSeconds then throws and the empty catch leaves the previous remaining
+                // time shown.
                 double changePerSeconds = (filtered.Last().Key - filtered.First().Key) / (filtered.Last().Value - filtered.First().Value).TotalSeconds;
                 double timeRemainingSec = (100 - this._progress) / changePerSeconds;
 
                 TimeSpan timeRem = TimeSpan.FromSeconds(timeRemainingSec);
                 TimeRemaning = ParseTimeSpan(timeRem);
                 NotifyPropertyChanged(nameof(this.TimeRemaning));
-
-                TimeSpan timeEla = DateTime.Now - this._startedTime;
-                TimeElapsed = ParseTimeSpan(timeEla);
-                NotifyPropertyChanged(nameof(this.TimeElapsed));
-
-                NotifyPropertyChanged(nameof(this.ProcessDetails));
             }
             catch { }
+            finally
+            {
+                NotifyPropertyChanged(nameof(this.ProcessDetails));
+            }
 
         }
 
