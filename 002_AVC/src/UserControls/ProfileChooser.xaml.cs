@@ -149,7 +149,7 @@ public sealed partial class ProfileChooser : UserControl
                         break;
                     case 240:
                         profile.DesiredProfile.Height = 240;
-                        profile.DesiredProfile.Width = 423;
+                        profile.DesiredProfile.Width = 426;
                         break;
                 }
 
