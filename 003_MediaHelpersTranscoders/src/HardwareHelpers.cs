@@ -13,10 +13,12 @@ namespace MediaHelpers.Transcoders
 		{
 			try
 			{
-				var searcher = new ManagementObjectSearcher("select * from Win32_VideoController");
+				using var searcher = new ManagementObjectSearcher("select * from Win32_VideoController");
+				using var controllers = searcher.Get();
 				VideoHW? hw = null;
-				foreach (ManagementObject wmi in searcher.Get())
+				foreach (ManagementObject wmi in controllers)
 				{
+					using var controller = wmi;
 					hw = new VideoHW();
 					hw.Title = wmi["Name"].ToString();
 					// Provider comes from the adapter name alone, checked for nvidia, then amd,
