@@ -128,7 +128,7 @@ namespace AVC.Tests
                 InChooser<ComboBox>("ResolutionCBB").SelectedIndex = 4;
                 InChooser<ComboBox>("VideoBitratesCBB").SelectedIndex = 1;
                 InChooser<ComboBox>("AudioSampleCBB").SelectedIndex = 2;
-                InChooser<ComboBox>("ChannesCountCBB").SelectedIndex = 1;
+                InChooser<ComboBox>("ChannelsCountCBB").SelectedIndex = 1;
 
                 var profile = Chooser.CurrentProfile;
                 Assert.Equal(".webm", profile.Extension);
@@ -141,7 +141,7 @@ namespace AVC.Tests
                 Assert.Equal(2, profile.DesiredProfile.AudioChannelsCount);
                 Assert.Equal(-1, profile.DesiredProfile.AudioBitrate);
 
-                foreach (var name in new[] { "ResolutionCBB", "VideoBitratesCBB", "AudioSampleCBB", "ChannesCountCBB" })
+                foreach (var name in new[] { "ResolutionCBB", "VideoBitratesCBB", "AudioSampleCBB", "ChannelsCountCBB" })
                     InChooser<ComboBox>(name).SelectedIndex = 0;
             });
             ChooseFormat("MP4");
@@ -163,11 +163,11 @@ namespace AVC.Tests
             // track is selected and converted.
             Host.Invoke(() => Settings.InvokeAllTrackSettingsUpdates());
             Assert.Equal(new[] { 1 }, Host.Invoke(() => item.SelectedAudios.Select(a => a.Index).ToList()));
-            Host.Invoke(() => { Settings.SetValue(Settings.AllTracktKey, true); Settings.InvokeAllTrackSettingsUpdates(); });
+            Host.Invoke(() => { Settings.SetValue(Settings.AllTrackKey, true); Settings.InvokeAllTrackSettingsUpdates(); });
             Assert.Equal(new[] { 1, 2 }, Host.Invoke(() => item.SelectedAudios.Select(a => a.Index).ToList()));
             ClickConvert();
             Avc.WaitFor(() => item.StatusType == InputStatus.Completed, 120);
-            Host.Invoke(() => Settings.SetValue(Settings.AllTracktKey, false));
+            Host.Invoke(() => Settings.SetValue(Settings.AllTrackKey, false));
             Assert.Equal(new[] { "video:h264", "audio:aac", "audio:aac" }, Avc.Streams(item.OutputFile.Path));
 
             // A video selector taken off the page stops following the setting, and follows it again
@@ -278,7 +278,7 @@ namespace AVC.Tests
             Avc.WaitFor(() => settings.IsLoaded && Avc.Find<ComboBox>("SpeedCBB", settings).SelectedIndex >= 0, 20);
             Host.Invoke(() =>
             {
-                Assert.Equal(1, Avc.Find<ComboBox>("ConcurrentNummberCBB", settings).SelectedItem);
+                Assert.Equal(1, Avc.Find<ComboBox>("ConcurrentNumberCBB", settings).SelectedItem);
                 Assert.Equal(4, Avc.Find<ComboBox>("SpeedCBB", settings).SelectedIndex);
                 Assert.False(Avc.Find<CheckBox>("AllTrackCB", settings).IsChecked);
                 Assert.False(Avc.Find<CheckBox>("SubCB", settings).IsChecked);
@@ -286,14 +286,14 @@ namespace AVC.Tests
                 Assert.Contains("GPU: None", Host.Texts(settings));
                 Assert.Equal(Globals.DestinationFolder.Path, Avc.Find<TextBox>("DefaultFolderTB", settings).Text);
 
-                Avc.Find<ComboBox>("ConcurrentNummberCBB", settings).SelectedItem = 2;
+                Avc.Find<ComboBox>("ConcurrentNumberCBB", settings).SelectedItem = 2;
                 Avc.Find<ComboBox>("SpeedCBB", settings).SelectedIndex = 8;
                 Avc.Find<CheckBox>("AllTrackCB", settings).IsChecked = true;
                 Avc.Find<CheckBox>("SubCB", settings).IsChecked = true;
                 Assert.Equal((2, 8, true, true), ((int)Settings.GetValue(Settings.ConcurrentNumber), (int)Settings.GetValue(Settings.EncodingSpeedKey),
-                    (bool)Settings.GetValue(Settings.AllTracktKey), (bool)Settings.GetValue(Settings.AllSubKey)));
+                    (bool)Settings.GetValue(Settings.AllTrackKey), (bool)Settings.GetValue(Settings.AllSubKey)));
 
-                Avc.Find<ComboBox>("ConcurrentNummberCBB", settings).SelectedItem = 1;
+                Avc.Find<ComboBox>("ConcurrentNumberCBB", settings).SelectedItem = 1;
                 Avc.Find<ComboBox>("SpeedCBB", settings).SelectedIndex = 4;
                 Avc.Find<CheckBox>("AllTrackCB", settings).IsChecked = false;
                 Avc.Find<CheckBox>("SubCB", settings).IsChecked = false;

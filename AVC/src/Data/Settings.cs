@@ -16,7 +16,7 @@ public class Settings
     public const string EncodingSpeedKey = "encode-speed";
     public const string PCActionKey = "pc-action";
 
-    public const string AllTracktKey = "encode-alltrack";
+    public const string AllTrackKey = "encode-alltrack";
     public const string AllSubKey = "encode-allsub";
 
     public const string TempProKey = "TempProKey-";
@@ -63,8 +63,8 @@ public class Settings
         if (!ApplicationData.Current.LocalSettings.Values.ContainsKey(RateCountKey))
             ApplicationData.Current.LocalSettings.Values.Add(RateCountKey, 3);
 
-        if (!ApplicationData.Current.LocalSettings.Values.ContainsKey(AllTracktKey))
-            ApplicationData.Current.LocalSettings.Values.Add(AllTracktKey, false);
+        if (!ApplicationData.Current.LocalSettings.Values.ContainsKey(AllTrackKey))
+            ApplicationData.Current.LocalSettings.Values.Add(AllTrackKey, false);
 
         if (!ApplicationData.Current.LocalSettings.Values.ContainsKey(TempProKey))
             ApplicationData.Current.LocalSettings.Values.Add(TempProKey, false);

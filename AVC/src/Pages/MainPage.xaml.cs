@@ -47,8 +47,8 @@ namespace AVC.Pages
         }
         private ObservableCollection<MediaVM> _itemList = new ObservableCollection<MediaVM>();
         private List<MediaVM> ProcessingList = new List<MediaVM>();
-        private List<IAsyncAction> _task = new List<IAsyncAction>();
-        private List<IAsyncActionWithProgress<double>> _task2 = new List<IAsyncActionWithProgress<double>>();
+        private List<IAsyncAction> _ffmpegTasks = new List<IAsyncAction>();
+        private List<IAsyncActionWithProgress<double>> _transcoderTasks = new List<IAsyncActionWithProgress<double>>();
         private List<CancellationTokenSource> _taskCancels = new List<CancellationTokenSource>();
         /// <summary>
         /// Static handle to the page so other code can reach it, for example to call Convert again.
@@ -286,17 +286,17 @@ namespace AVC.Pages
                     // NotStarted.
                     await Task.Run(() =>
                     {
-                        foreach (var t in _task)
+                        foreach (var t in _ffmpegTasks)
                             t.Cancel();
 
-                        foreach (var t in _task2)
+                        foreach (var t in _transcoderTasks)
                             t.Cancel();
 
                         foreach (var t in _taskCancels)
                             t.Cancel();
                     });
 
-                    _task.Clear();
+                    _ffmpegTasks.Clear();
                     _taskCancels.Clear();
                 }
             }
@@ -427,7 +427,7 @@ namespace AVC.Pages
 
                             // Finish branch: nothing is pending or running anymore.
                             _converting = false;
-                            _task.Clear();
+                            _ffmpegTasks.Clear();
                             VisualStateManager.GoToState(this, "Stopped", false);
 
                             // When the pc-action setting is non-zero, failed items are logged so
@@ -619,7 +619,7 @@ namespace AVC.Pages
                         }, cancelSource.Token, (FFMpegCore.Enums.Speed)Settings.GetValue("encode-speed"),
                         (bool)Settings.GetValue("encode-allsub"), hwAccelEnabled, hwDriver != null ? hwDriver.Provider : HWProvider.None, false);
 
-                    _task.Add(t);
+                    _ffmpegTasks.Add(t);
 
                     // The completion callback may run on any thread. All list and status changes
                     // are dispatched to the UI queue.
@@ -704,12 +704,12 @@ namespace AVC.Pages
                 else
                 {
                     // Transcoder path that does not use FFmpeg. Its operation is tracked in
-                    // _task2, and its progress arrives through action.Progress.
+                    // _transcoderTasks, and its progress arrives through action.Progress.
                     var t = MyMediaTranscoder.Transcode(tempStorageFile != null ? tempStorageFile : file, desFile, GetMediaEncodingProfile(profile, data));
 
                     IAsyncActionWithProgress<double> action = await t;
 
-                    _task2.Add(action);
+                    _transcoderTasks.Add(action);
 
                     action.Completed = async (s, e) =>
                     {

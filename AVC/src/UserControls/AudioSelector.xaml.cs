@@ -18,7 +18,7 @@ namespace AVC.UserControls
         /// </summary>
         private MediaVM? _data;
         private string? _subtype;
-        private string? _sampelRate;
+        private string? _sampleRate;
         private string? _bitrate;
         private string? _channels;
         private List<AudioMediaInfo>? _audios;
@@ -48,7 +48,7 @@ namespace AVC.UserControls
                     if (_audios == null)
                     {
                         _subtype = string.Empty;
-                        _sampelRate = string.Empty;
+                        _sampleRate = string.Empty;
                         _bitrate = string.Empty;
                         _channels = string.Empty;
                         this.Bindings.Update();
@@ -145,7 +145,7 @@ namespace AVC.UserControls
 
                         _subtype = a.Subtype;
                         // Sample rate in kHz with one decimal, e.g. 44100 gives "44.1".
-                        _sampelRate = (a.SampleRate / 1000d).ToString("N1");
+                        _sampleRate = (a.SampleRate / 1000d).ToString("N1");
                         // Integer division drops the remainder, e.g. 192500 bps shows "193" after
                         // N0 rounding of 192.
                         _bitrate = (a.Bitrate / 1000).ToString("N0");

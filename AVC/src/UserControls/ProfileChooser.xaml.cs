@@ -99,7 +99,7 @@ public sealed partial class ProfileChooser : UserControl
                 // ---------------
                 var fps = VideoFpsCBB.SelectedItem as MediaConfigVM;
                 var sampleRate = AudioSampleCBB.SelectedItem as MediaConfigVM;
-                var channel = ChannesCountCBB.SelectedItem as MediaConfigVM;
+                var channel = ChannelsCountCBB.SelectedItem as MediaConfigVM;
 
                 // =============== update
 
@@ -220,8 +220,8 @@ public sealed partial class ProfileChooser : UserControl
             AudioBitrateCBB.ItemsSource = _audioBitrates.Select(c => new MediaConfigVM { Data = c });
             AudioBitrateCBB.SelectedIndex = 0;
 
-            ChannesCountCBB.ItemsSource = _audioChannelsCount.Select(c => new MediaConfigVM { Data = c });
-            ChannesCountCBB.SelectedIndex = 0;
+            ChannelsCountCBB.ItemsSource = _audioChannelsCount.Select(c => new MediaConfigVM { Data = c });
+            ChannelsCountCBB.SelectedIndex = 0;
 
 
             

@@ -49,7 +49,7 @@ namespace AVC.UserControls
             "Restart",
         };
 
-        List<int> numbers = new List<int>
+        List<int> _concurrentNumbers = new List<int>
             {
                 1,
                 2,
@@ -66,16 +66,16 @@ namespace AVC.UserControls
 
             // This handler is attached in code, not in XAML, and it fires when ItemsSource and
             // SelectedItem are set on load, which writes the loaded value straight back.
-            ConcurrentNummberCBB.SelectionChanged += ConcurrentNummberCBB_SelectionChanged;
+            ConcurrentNumberCBB.SelectionChanged += ConcurrentNumberCBB_SelectionChanged;
         }
 
-        private void ConcurrentNummberCBB_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void ConcurrentNumberCBB_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             try
             {
                 // SelectedItem is null while the selection is cleared, and the int cast then
                 // throws; the empty catch keeps that from reaching the UI thread.
-                Settings.SetValue("concurrent-number-0", (int)ConcurrentNummberCBB.SelectedItem);
+                Settings.SetValue("concurrent-number-0", (int)ConcurrentNumberCBB.SelectedItem);
             }
             catch (Exception) { }
         }
@@ -85,13 +85,13 @@ namespace AVC.UserControls
             try
             {
                 VersionRun.Text = GetAppVersion();
-                bool is_v3_speed = (bool)Settings.GetValue("skip-k-0");
+                bool skipExisting = (bool)Settings.GetValue("skip-k-0");
 
                 DefaultFolderTB.Text = Globals.DestinationFolder.Path;
-                ConcurrentNummberCBB.ItemsSource = numbers;
+                ConcurrentNumberCBB.ItemsSource = _concurrentNumbers;
                 // The cast unboxes to int, so the stored value must be a boxed int; a long or
                 // string throws here and the catch below skips every later step of loading.
-                ConcurrentNummberCBB.SelectedItem = (int)Settings.GetValue("concurrent-number-0");
+                ConcurrentNumberCBB.SelectedItem = (int)Settings.GetValue("concurrent-number-0");
                 SpeedCBB.ItemsSource = _speed;
                 var index = (int)Settings.GetValue("encode-speed");
                 // The index maps by position into _speed, so 0 is "Very slow" and 8 is "Ultra
@@ -210,7 +210,7 @@ namespace AVC.UserControls
             await Windows.System.Launcher.LaunchUriAsync(new Uri($"mailto:feedback@videoapp.example?subject=AVC - Feedback"));
         }
 
-        private async void Feedbackbtn_Click(object sender, RoutedEventArgs e)
+        private async void FeedbackBtn_Click(object sender, RoutedEventArgs e)
         {
             await Windows.System.Launcher.LaunchUriAsync(new Uri($"mailto:feedback@videoapp.example?subject=AVC - Feedback"));
         }
@@ -254,7 +254,7 @@ namespace AVC.UserControls
             catch { }
         }
 
-        private void CheckBox_Checked(object sender, RoutedEventArgs e)
+        private void AllTrackCB_Checked(object sender, RoutedEventArgs e)
         {
             // One handler serves both Checked and Unchecked, so it reads IsChecked instead of
             // using which event fired.

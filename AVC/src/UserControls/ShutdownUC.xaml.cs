@@ -158,10 +158,10 @@ namespace AVC.UserControls
 
         private void PopToast(string msg)
         {
-            var tcv = new ToastContentBuilder();
-            tcv.SetToastScenario(ToastScenario.Reminder);
-            tcv.AddText(msg);
-            tcv.Show();
+            var toast = new ToastContentBuilder();
+            toast.SetToastScenario(ToastScenario.Reminder);
+            toast.AddText(msg);
+            toast.Show();
         }
     }
 }

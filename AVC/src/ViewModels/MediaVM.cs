@@ -38,7 +38,7 @@ namespace AVC.ViewModels
         /// StatusType setter raise this.
         /// </summary>
         public bool HwIconVisible => _hwEnabled && _statusType == InputStatus.Processing;
-        public string TimeRemaning { get; set; } = "00:00";
+        public string TimeRemaining { get; set; } = "00:00";
         public string TimeElapsed { get; set; } = "00:00";
         /// <summary>
         /// Width in seconds of the sliding window of progress samples used for the speed estimate.
@@ -99,8 +99,8 @@ namespace AVC.ViewModels
                 double timeRemainingSec = (100 - this._progress) / changePerSeconds;
 
                 TimeSpan timeRem = TimeSpan.FromSeconds(timeRemainingSec);
-                TimeRemaning = ParseTimeSpan(timeRem);
-                NotifyPropertyChanged(nameof(this.TimeRemaning));
+                TimeRemaining = ParseTimeSpan(timeRem);
+                NotifyPropertyChanged(nameof(this.TimeRemaining));
             }
             catch { }
             finally
@@ -140,7 +140,7 @@ namespace AVC.ViewModels
         /// <summary>
         /// Shown as "elapsed/remaining"; the tick handler refreshes it after updating both parts.
         /// </summary>
-        public string ProcessDetails => TimeElapsed + "/" + TimeRemaning;
+        public string ProcessDetails => TimeElapsed + "/" + TimeRemaining;
         public string ProgressPercent => Progress.ToString("N1") + "%";
         public bool HwEnabled
         {
@@ -325,7 +325,7 @@ namespace AVC.ViewModels
             catch { }
         }
 
-        public void VideoSelector_AudioMediaInfoChanged(object sender, IEnumerable<VideoMediaInfo> e)
+        public void VideoSelector_VideoMediaInfoChanged(object sender, IEnumerable<VideoMediaInfo> e)
         {
             try
             {

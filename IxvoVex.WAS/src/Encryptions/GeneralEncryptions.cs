@@ -63,13 +63,13 @@ namespace IxvoVex.WAS.Encryptions
             var keybuff = CryptographicBuffer.ConvertStringToBinary(_key, BinaryStringEncoding.Utf8);
 
             //select algorithm for signature provider objec and instiate it to create a hash key object
-            var hmacsha256Key = MacAlgorithmProvider.OpenAlgorithm(_type).CreateKey(keybuff);
+            var hmacKey = MacAlgorithmProvider.OpenAlgorithm(_type).CreateKey(keybuff);
 
             //change the message base content to buffer because cryptographicengine cannot accept strings.
             var basebuff = CryptographicBuffer.ConvertStringToBinary(_base, BinaryStringEncoding.Utf8);
 
             //apply hmactype and hmac key to base buffer to get authentication code also changed it to array then string
-            var basesig = CryptographicEngine.Sign(hmacsha256Key, basebuff);
+            var basesig = CryptographicEngine.Sign(hmacKey, basebuff);
 
             // The result length depends on the MAC chosen: a 32-byte HMAC-SHA256 value gives 64
             // hex characters.

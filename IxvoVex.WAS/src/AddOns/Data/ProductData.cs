@@ -67,18 +67,18 @@ namespace IxvoVex.WAS.AddOns.Data
                     {
                         if (IsFakeSaleEnabled)
                         {
-                            var cluture0 = System.Globalization.CultureInfo.InstalledUICulture;
-                            var cluture1 = System.Globalization.CultureInfo.GetCultureInfo(Windows.System.UserProfile.GlobalizationPreferences.Languages[0]);
+                            var installedCulture = System.Globalization.CultureInfo.InstalledUICulture;
+                            var languageCulture = System.Globalization.CultureInfo.GetCultureInfo(Windows.System.UserProfile.GlobalizationPreferences.Languages[0]);
                             // Matches the first run of digits and the profile language's currency
                             // separators, so the currency symbol and its placement are kept when
                             // the amount is swapped.
-                            var priceMatch = System.Text.RegularExpressions.Regex.Match(Data.Price.FormattedBasePrice, $"([{cluture1.NumberFormat.CurrencyDecimalSeparator + cluture1.NumberFormat.CurrencyGroupSeparator}[0-9]+)");
+                            var priceMatch = System.Text.RegularExpressions.Regex.Match(Data.Price.FormattedBasePrice, $"([{languageCulture.NumberFormat.CurrencyDecimalSeparator + languageCulture.NumberFormat.CurrencyGroupSeparator}[0-9]+)");
                             if (priceMatch.Success)
                             {
                                 // Doubles the matched amount and rounds it up to a whole unit, so
                                 // a base of 4.99 becomes Math.Ceiling(9.98) = 10, shown as "10.00"
                                 // in place of "4.99".
-                                var val = Math.Ceiling(double.Parse(priceMatch.Groups[1].Value, cluture0) * 2).ToString("N2");
+                                var val = Math.Ceiling(double.Parse(priceMatch.Groups[1].Value, installedCulture) * 2).ToString("N2");
                                 return Data.Price.FormattedBasePrice.Replace(priceMatch.Groups[1].Value, val);
                             }
                         }
@@ -102,18 +102,18 @@ namespace IxvoVex.WAS.AddOns.Data
                 {
                     if (HasDiscount)
                     {
-                        var cluture0 = System.Globalization.CultureInfo.InstalledUICulture;
-                        var cluture1 = System.Globalization.CultureInfo.GetCultureInfo(Windows.System.UserProfile.GlobalizationPreferences.Languages[0]);
+                        var installedCulture = System.Globalization.CultureInfo.InstalledUICulture;
+                        var languageCulture = System.Globalization.CultureInfo.GetCultureInfo(Windows.System.UserProfile.GlobalizationPreferences.Languages[0]);
                         var baseMatch = System.Text.RegularExpressions.Regex.Match(Data.Price.FormattedBasePrice, $"([,.\\d+]+)");
                         if (baseMatch.Success)
                         {
-                            var baseValue = double.Parse(baseMatch.Groups[1].Value, cluture0);
+                            var baseValue = double.Parse(baseMatch.Groups[1].Value, installedCulture);
                             // Under the simulated sale the base is doubled to match BasePrice, so
                             // equal base and current prices of 4.99 give (9.98 - 4.99) * 100 /
                             // 9.98 = 50%.
                             if (IsFakeSaleEnabled)
                                 baseValue *= 2;
-                            var priceValue = double.Parse(System.Text.RegularExpressions.Regex.Match(Data.Price.FormattedPrice, $"([,.\\d+]+)").Groups[1].Value, cluture0);
+                            var priceValue = double.Parse(System.Text.RegularExpressions.Regex.Match(Data.Price.FormattedPrice, $"([,.\\d+]+)").Groups[1].Value, installedCulture);
                             // A zero base value does not throw here; it yields Infinity or NaN,
                             // which then gets formatted.
                             var percent = ((baseValue - priceValue) * 100) / baseValue;

@@ -36,7 +36,7 @@ namespace IxvoVex.WAS.AddOns.UIs
             InitializeComponent();
             try
             {
-                Loaded += UpgradeOptionsUC_Loaded;
+                Loaded += PurchaseOptionsUC_Loaded;
                 _timer = new DispatcherTimer
                 {
                     Interval = TimeSpan.FromSeconds(1),
@@ -69,7 +69,7 @@ namespace IxvoVex.WAS.AddOns.UIs
             }
         }
 
-        private async void UpgradeOptionsUC_Loaded(object sender, RoutedEventArgs e)
+        private async void PurchaseOptionsUC_Loaded(object sender, RoutedEventArgs e)
         {
             if (_addons == null)
             {
