@@ -42,7 +42,7 @@ namespace AVC.Pages
         {
             get
             {
-                return (int)Settings.GetValue("concurrent-number-0");
+                return (int)Settings.GetValue(Settings.ConcurrentNumber);
             }
         }
         private ObservableCollection<MediaVM> _itemList = new ObservableCollection<MediaVM>();
@@ -112,7 +112,7 @@ namespace AVC.Pages
 
                 // Default output folder. It is replaced below when the user has saved a folder in
                 // settings.
-                Globals.DestinationFolder = await KnownFolders.VideosLibrary.CreateFolderAsync("AVC", CreationCollisionOption.OpenIfExists);
+                Globals.DestinationFolder = await KnownFolders.VideosLibrary.CreateFolderAsync(Globals.DesFolderName, CreationCollisionOption.OpenIfExists);
 
                 var extensions = await FormatManager.GetExtensions();
               
@@ -121,7 +121,7 @@ namespace AVC.Pages
 
                 // The stored folder is a path string. GetFolderFromPathAsync throws if that path
                 // is no longer reachable; the default folder is then kept and the rest still runs.
-                var d = Settings.GetValue("download-folder-0");
+                var d = Settings.GetValue(Settings.DownloadFolderKey);
                 if (d != null)
                 {
                     try { Globals.DestinationFolder = await StorageFolder.GetFolderFromPathAsync(d as string); } catch { }
@@ -432,7 +432,7 @@ namespace AVC.Pages
 
                             // When the pc-action setting is non-zero, failed items are logged so
                             // MainPage_Loaded can re-add them on the next start.
-                            if ((int)Settings.GetValue("pc-action") != 0)
+                            if ((int)Settings.GetValue(Settings.PCActionKey) != 0)
                             {
                                 await HistoryManager.LogFailed(_itemList.Where(c => c.StatusType == InputStatus.Failed));
                             }
@@ -557,7 +557,7 @@ namespace AVC.Pages
 
                     // With skipping on, an existing output marks the item Completed without
                     // transcoding. The slot is freed and the queue moves on.
-                    if (Settings.GetValue("skip-k-0") as bool? == true)
+                    if (Settings.GetValue(Settings.SkipKey) as bool? == true)
                     {
                         if (desFile != null)
                         {
@@ -593,7 +593,7 @@ namespace AVC.Pages
 
                     // Hardware encoding is used only when a supported driver exists, the AutoHw
                     // setting is on, this is not a retry, and the target is H.264 or HEVC.
-                    if (hwDriver != null && hwDriver.IsSupported && (bool)Settings.GetValue("AutoHw") && !disableHwAccel
+                    if (hwDriver != null && hwDriver.IsSupported && (bool)Settings.GetValue(Settings.AutoHwAccelKey) && !disableHwAccel
                         && (profile.DesiredProfile.VideoCodec == MyCodecs.H264 || profile.DesiredProfile.VideoCodec == MyCodecs.HEVC))
                     {
                         data.HwEnabled = hwAccelEnabled = true;
@@ -616,8 +616,8 @@ namespace AVC.Pages
                                 });
                             }
                             catch (Exception e) { }
-                        }, cancelSource.Token, (FFMpegCore.Enums.Speed)Settings.GetValue("encode-speed"),
-                        (bool)Settings.GetValue("encode-allsub"), hwAccelEnabled, hwDriver != null ? hwDriver.Provider : HWProvider.None, false);
+                        }, cancelSource.Token, (FFMpegCore.Enums.Speed)Settings.GetValue(Settings.EncodingSpeedKey),
+                        (bool)Settings.GetValue(Settings.AllSubKey), hwAccelEnabled, hwDriver != null ? hwDriver.Provider : HWProvider.None, false);
 
                     _ffmpegTasks.Add(t);
 

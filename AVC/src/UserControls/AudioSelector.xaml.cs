@@ -62,7 +62,7 @@ namespace AVC.UserControls
 
                         // Follows the "convert all tracks" setting: select every track, otherwise
                         // only the first.
-                        if ((bool)Settings.GetValue("encode-alltrack"))
+                        if ((bool)Settings.GetValue(Settings.AllTrackKey))
                             foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                         else
                             LV.SelectedIndex = 0;
@@ -97,7 +97,7 @@ namespace AVC.UserControls
             {
                 if (!IsDisabled)
                 {
-                    if ((bool)Settings.GetValue("encode-alltrack"))
+                    if ((bool)Settings.GetValue(Settings.AllTrackKey))
                         foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                     else
                         LV.SelectedIndex = 0;

@@ -181,7 +181,7 @@ public sealed partial class ProfileChooser : UserControl
                 VideoCodecsCBB.SelectedIndex = 0;
                 AudioCodecsCBB.ItemsSource = format.AudioCodecs;
                 AudioCodecsCBB.SelectedIndex = 0;
-                Settings.SetValue("format-s-0", FormatCBB.SelectedIndex);
+                Settings.SetValue(Settings.FormatSettings, FormatCBB.SelectedIndex);
             }
         }
         catch { }
@@ -199,7 +199,7 @@ public sealed partial class ProfileChooser : UserControl
             // get last selected format index
             var formats = await FormatManager.GetFormats();
             FormatCBB.ItemsSource = formats;
-            FormatCBB.SelectedIndex = (int)Settings.GetValue("format-s-0");
+            FormatCBB.SelectedIndex = (int)Settings.GetValue(Settings.FormatSettings);
 
             // Select is lazy, so each enumeration of ItemsSource can create new MediaConfigVM
             // instances; selection is made by index for that reason.

@@ -75,7 +75,7 @@ namespace AVC.UserControls
             {
                 // SelectedItem is null while the selection is cleared, and the int cast then
                 // throws; the empty catch keeps that from reaching the UI thread.
-                Settings.SetValue("concurrent-number-0", (int)ConcurrentNumberCBB.SelectedItem);
+                Settings.SetValue(Settings.ConcurrentNumber, (int)ConcurrentNumberCBB.SelectedItem);
             }
             catch (Exception) { }
         }
@@ -85,24 +85,24 @@ namespace AVC.UserControls
             try
             {
                 VersionRun.Text = GetAppVersion();
-                bool skipExisting = (bool)Settings.GetValue("skip-k-0");
+                bool skipExisting = (bool)Settings.GetValue(Settings.SkipKey);
 
                 DefaultFolderTB.Text = Globals.DestinationFolder.Path;
                 ConcurrentNumberCBB.ItemsSource = _concurrentNumbers;
                 // The cast unboxes to int, so the stored value must be a boxed int; a long or
                 // string throws here and the catch below skips every later step of loading.
-                ConcurrentNumberCBB.SelectedItem = (int)Settings.GetValue("concurrent-number-0");
+                ConcurrentNumberCBB.SelectedItem = (int)Settings.GetValue(Settings.ConcurrentNumber);
                 SpeedCBB.ItemsSource = _speed;
-                var index = (int)Settings.GetValue("encode-speed");
+                var index = (int)Settings.GetValue(Settings.EncodingSpeedKey);
                 // The index maps by position into _speed, so 0 is "Very slow" and 8 is "Ultra
                 // fast". Reordering or inserting entries changes what the stored numbers mean.
                 SpeedCBB.SelectedIndex = index;
                 PCActionCBB.ItemsSource = _actions;
                 // The stored index maps by position into _actions, so 0 is "Do nothing" and 3 is
                 // "Restart".
-                PCActionCBB.SelectedIndex = (int)Settings.GetValue("pc-action");
+                PCActionCBB.SelectedIndex = (int)Settings.GetValue(Settings.PCActionKey);
 
-                bool alltrack = (bool)Settings.GetValue("encode-alltrack");
+                bool alltrack = (bool)Settings.GetValue(Settings.AllTrackKey);
                 // Setting IsChecked raises Checked or Unchecked, and that handler writes the
                 // setting and notifies listeners. The guard skips that when the box already
                 // matches.
@@ -111,7 +111,7 @@ namespace AVC.UserControls
                     AllTrackCB.IsChecked = alltrack;
                 }
 
-                bool allsub = (bool)Settings.GetValue("encode-allsub");
+                bool allsub = (bool)Settings.GetValue(Settings.AllSubKey);
                 if (SubCB.IsChecked != allsub)
                 {
                     SubCB.IsChecked = allsub;
@@ -126,7 +126,7 @@ namespace AVC.UserControls
                     GPUStatusTB.Text = "Supported";
                     GPUVersionTB.Text = driver.DriverVersion.ToString();
 
-                    HwCB.IsChecked = (bool)Settings.GetValue("AutoHw");
+                    HwCB.IsChecked = (bool)Settings.GetValue(Settings.AutoHwAccelKey);
                 }
                 else
                 {
@@ -194,7 +194,7 @@ namespace AVC.UserControls
                     Globals.DestinationFolder = folder;
                     DefaultFolderTB.Text = Globals.DestinationFolder.Path;
 
-                    Settings.SetValue("download-folder-0", Globals.DestinationFolder.Path);
+                    Settings.SetValue(Settings.DownloadFolderKey, Globals.DestinationFolder.Path);
 
                     // Clearing first keeps only the newly picked folder in the future access list,
                     // which holds a limited number of entries.
@@ -236,7 +236,7 @@ namespace AVC.UserControls
                 // SelectedIndex is -1 while no item is selected, and that value is not stored.
                 if (SpeedCBB.SelectedIndex >= 0)
                 {
-                    Settings.SetValue("encode-speed", SpeedCBB.SelectedIndex);
+                    Settings.SetValue(Settings.EncodingSpeedKey, SpeedCBB.SelectedIndex);
                 }
             }
             catch { }
@@ -248,7 +248,7 @@ namespace AVC.UserControls
             {
                 if (PCActionCBB.SelectedIndex >= 0)
                 {
-                    Settings.SetValue("pc-action", PCActionCBB.SelectedIndex);
+                    Settings.SetValue(Settings.PCActionKey, PCActionCBB.SelectedIndex);
                 }
             }
             catch { }
@@ -258,18 +258,18 @@ namespace AVC.UserControls
         {
             // One handler serves both Checked and Unchecked, so it reads IsChecked instead of
             // using which event fired.
-            Settings.SetValue("encode-alltrack", AllTrackCB.IsChecked == true);
+            Settings.SetValue(Settings.AllTrackKey, AllTrackCB.IsChecked == true);
             Settings.InvokeAllTrackSettingsUpdates();
         }
 
         private void SubCB_Checked(object sender, RoutedEventArgs e)
         {
-            Settings.SetValue("encode-allsub", SubCB.IsChecked == true);
+            Settings.SetValue(Settings.AllSubKey, SubCB.IsChecked == true);
         }
 
         private void HwCB_Click(object sender, RoutedEventArgs e)
         {
-            Settings.SetValue("AutoHw", HwCB.IsChecked == true);
+            Settings.SetValue(Settings.AutoHwAccelKey, HwCB.IsChecked == true);
         }
     }
 }

@@ -46,7 +46,7 @@ namespace AVC.UserControls
 
                     // The setting is read again here rather than reusing the value from Start, so
                     // a change made during the countdown decides which action runs.
-                    switch ((int)Settings.GetValue("pc-action"))
+                    switch ((int)Settings.GetValue(Settings.PCActionKey))
                     {
                         case 1: // shutdown
                             InvokeCmd(shutdownCmd);
@@ -85,7 +85,7 @@ namespace AVC.UserControls
                     // once.
                     PR.Value = 0;
 
-                    int act = (int)Settings.GetValue("pc-action");
+                    int act = (int)Settings.GetValue(Settings.PCActionKey);
 
                     switch (act)
                     {

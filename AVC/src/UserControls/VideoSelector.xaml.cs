@@ -44,7 +44,7 @@ namespace AVC.UserControls
                     if(LV.ItemsSource != _videos)
                     {
                         LV.ItemsSource = _videos;
-                        if ((bool)Settings.GetValue("encode-alltrack"))
+                        if ((bool)Settings.GetValue(Settings.AllTrackKey))
                         {
                             foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                         }
@@ -86,7 +86,7 @@ namespace AVC.UserControls
             {
                 if (!IsDisabled)
                 {
-                    if ((bool)Settings.GetValue("encode-alltrack"))
+                    if ((bool)Settings.GetValue(Settings.AllTrackKey))
                     {
                         foreach (var item in LV.Items.Except(LV.SelectedItems).ToList()) LV.SelectedItems.Add(item);
                     }
