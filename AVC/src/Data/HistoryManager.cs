@@ -60,7 +60,6 @@ class HistoryManager
 
         var jsonData = await FileIO.ReadTextAsync(mainFile);
         historyData = JsonConvert.DeserializeObject<List<MediaHistory>>(jsonData);
-        output = new List<MediaVM>();
         if(historyData != null)
         {
             foreach (var item in historyData)

@@ -230,7 +230,7 @@ namespace AVC.Pages
                 _picking = true;
 
                 var picker = new FileOpenPicker();
-                var files = new List<StorageFile>();
+                List<StorageFile> files;
                 var hWnd = WindowNative.GetWindowHandle(MainWindow.CurrentMWindow);
                 InitializeWithWindow.Initialize(picker, hWnd);
                 picker.SuggestedStartLocation = PickerLocationId.MusicLibrary;
@@ -544,7 +544,7 @@ namespace AVC.Pages
             data.StatusType = InputStatus.Preparing;
             var file = data.FileData;
 
-            var desFile = null as StorageFile;
+            StorageFile desFile = null;
 
             try
             {

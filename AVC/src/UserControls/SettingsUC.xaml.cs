@@ -93,10 +93,9 @@ namespace AVC.UserControls
                 // string throws here and the catch below skips every later step of loading.
                 ConcurrentNumberCBB.SelectedItem = (int)Settings.GetValue(Settings.ConcurrentNumber);
                 SpeedCBB.ItemsSource = _speed;
-                var index = (int)Settings.GetValue(Settings.EncodingSpeedKey);
                 // The index maps by position into _speed, so 0 is "Very slow" and 8 is "Ultra
                 // fast". Reordering or inserting entries changes what the stored numbers mean.
-                SpeedCBB.SelectedIndex = index;
+                SpeedCBB.SelectedIndex = (int)Settings.GetValue(Settings.EncodingSpeedKey);
                 PCActionCBB.ItemsSource = _actions;
                 // The stored index maps by position into _actions, so 0 is "Do nothing" and 3 is
                 // "Restart".

@@ -241,7 +241,7 @@ namespace IxvoVex.WAS.AddOns.Data
                 {
                     // The simulated sale always ends at 23:59:59 local time today, so the
                     // countdown restarts every day.
-                    var time = DateTime.Now.Date.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
+                    var time = DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
                     span = time - DateTime.Now;
                 }
                 else
@@ -268,7 +268,7 @@ namespace IxvoVex.WAS.AddOns.Data
                 TimeSpan span;
                 if (IsFakeSaleEnabled)
                 {
-                    var time = DateTime.Now.Date.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
+                    var time = DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
                     span = time - DateTime.Now;
                 }
                 else
@@ -291,7 +291,7 @@ namespace IxvoVex.WAS.AddOns.Data
                 TimeSpan span;
                 if (IsFakeSaleEnabled)
                 {
-                    var time = DateTime.Now.Date.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
+                    var time = DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
                     span = time - DateTime.Now;
                 }
                 else
@@ -314,7 +314,7 @@ namespace IxvoVex.WAS.AddOns.Data
                 TimeSpan span;
                 if (IsFakeSaleEnabled)
                 {
-                    var time = DateTime.Now.Date.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
+                    var time = DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
                     span = time - DateTime.Now;
                 }
                 else
