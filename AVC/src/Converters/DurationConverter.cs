@@ -1,8 +1,4 @@
-using AVC.ViewModels;
-using Microsoft.UI.Xaml.Data;
 using System;
-using Windows.Foundation;
-using Windows.Foundation.Collections;
 
 namespace AVC.Converters;
 

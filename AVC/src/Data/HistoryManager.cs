@@ -1,7 +1,6 @@
 using AVC.ViewModels;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Windows.Storage;
 

@@ -1,8 +1,6 @@
-using Microsoft.UI;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using System.Linq;
-using Windows.UI;
 using System;
 
 namespace AVC.Helpers

@@ -1,15 +1,11 @@
 using AVC.Data;
 using AVC.UserControls;
 using AVC.ViewModels;
-using CommunityToolkit.WinUI.UI.Controls;
 using MediaHelpers.Transcoders;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Windowing;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using Microsoft.UI.Xaml.Media;
-using Microsoft.Windows.ApplicationModel.Resources;
-using IxvoVex.WAS.AddOns.UIs;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -18,16 +14,9 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using Windows.Foundation;
-using Windows.Graphics;
-using Windows.Graphics.Capture;
-using Windows.Media.Core;
 using Windows.Media.MediaProperties;
-using Windows.Media.Transcoding;
 using Windows.Storage;
 using Windows.Storage.Pickers;
-using Windows.Storage.Search;
-using Windows.UI;
-using Windows.UI.Popups;
 using WinRT.Interop;
 
 namespace AVC.Pages

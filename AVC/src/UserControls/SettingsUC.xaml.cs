@@ -1,25 +1,12 @@
 using System;
 using System.Collections.Generic;
-using FFMpegCore;
-using Microsoft.UI;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
-using Microsoft.UI.Xaml.Controls.Primitives;
-using Microsoft.UI.Xaml.Data;
-using Microsoft.UI.Xaml.Documents;
-using Microsoft.UI.Xaml.Input;
-using Microsoft.UI.Xaml.Media;
-using Microsoft.UI.Xaml.Navigation;
-using Windows.Foundation;
-using Windows.Foundation.Collections;
 using Windows.Storage.Pickers;
 using MediaHelpers.Transcoders;
 using WinRT.Interop;
-using Windows.ApplicationModel.Core;
-using Windows.System;
 using System.IO;
 using AVC.Data;
-using Windows.Storage;
 using Windows.Storage.AccessCache;
 
 // To learn more about WinUI, the WinUI project structure,

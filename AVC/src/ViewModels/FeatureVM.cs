@@ -1,7 +1,6 @@
 using AVC.Data;
 using Microsoft.UI;
 using Microsoft.UI.Xaml.Media;
-using System.Security.Cryptography.X509Certificates;
 using Application = Microsoft.UI.Xaml.Application;
 
 namespace AVC.ViewModels
