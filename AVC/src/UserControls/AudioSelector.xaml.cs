@@ -146,8 +146,7 @@ namespace AVC.UserControls
                         _subtype = a.Subtype;
                         // Sample rate in kHz with one decimal, e.g. 44100 gives "44.1".
                         _sampleRate = (a.SampleRate / 1000d).ToString("N1");
-                        // Integer division drops the remainder, e.g. 192500 bps shows "193" after
-                        // N0 rounding of 192.
+                        // Integer division drops the remainder, e.g. 192500 bps shows "192".
                         _bitrate = (a.Bitrate / 1000).ToString("N0");
                         _channels = a.ChannelsCountText;
                     }

@@ -16,7 +16,7 @@ public sealed partial class ProNoticeUC : UserControl
         this.InitializeComponent();
         Loaded += ProNoticeUC_Loaded;
 
-        // Read once at construction; the streaming note won't update if the flag changes later.
+        // Read once at construction; the rate-to-PRO note won't update if the flag changes later.
         if (Globals.IsRtpEnabled) RTP.Visibility = Visibility.Visible;
         else RTP.Visibility = Visibility.Collapsed;
     }

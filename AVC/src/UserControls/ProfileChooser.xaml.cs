@@ -82,11 +82,11 @@ public sealed partial class ProfileChooser : UserControl
             try
             {
                 MyEncodingProfile profile = new();
-                // คุณสมบัติพื้นฐาน
+                // Basic properties
                 var format = FormatCBB.SelectedItem as Format;
                 profile.Extension = format.Extension;
                 profile.SubType = MyEncodingProfile.ParseFormat(format.SubType);
-                // คุณสมบัติของคุณภาพ ของ format แต่ละประเภท
+                // Quality properties for each type of format
                 profile.DesiredProfile = new MyMediaEncodingProfile();
                 // ---------------
                 // codec 
@@ -116,7 +116,7 @@ public sealed partial class ProfileChooser : UserControl
                 profile.DesiredProfile.AudioChannelsCount = (int)channel.Data;
                 var resolution = (ResolutionCBB.SelectedItem as MediaConfigVM).Data;
                 // Widths follow 16:9 from the height, e.g. 720 gives 1280; 480 gives 853 and 240
-                // gives 423 after truncating 853.33 and 426.67 by hand.
+                // gives 426 after truncating 853.33 and 426.67 by hand.
                 switch (resolution)
                 {
                     case -1:

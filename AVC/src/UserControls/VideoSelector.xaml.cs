@@ -146,7 +146,7 @@ namespace AVC.UserControls
                         // Shown in kbps with thousands separators, e.g. 4500000 becomes "4,500".
                         _bitrate = (v.Bitrate / 1000).ToString("N0");
                         // For example, 30.00 becomes "30" and 29.97 stays "29.97".
-                        _fps = v.FPS.ToString("N2").Replace(".00", ""); // no human needs .00 - leave it cleaner
+                        _fps = v.FPS.ToString("N2").Replace(".00", "");
                     }
                 }
                 else
