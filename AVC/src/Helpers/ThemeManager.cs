@@ -16,31 +16,31 @@ namespace AVC.Helpers
         {
             System.Drawing.Color c = System.Drawing.Color.FromArgb(255, byte.Parse(color.Substring(1, 2), System.Globalization.NumberStyles.HexNumber), byte.Parse(color.Substring(3, 2), System.Globalization.NumberStyles.HexNumber), byte.Parse(color.Substring(5, 2), System.Globalization.NumberStyles.HexNumber));
 
-            Windows.UI.Color t = new Windows.UI.Color();
-            t.A = c.A;
-            t.B = c.B;
-            t.G = c.G;
-            t.R = c.R;
+            Windows.UI.Color accent = new Windows.UI.Color();
+            accent.A = c.A;
+            accent.B = c.B;
+            accent.G = c.G;
+            accent.R = c.R;
 
             // Light shades move each channel toward 255 by the factor. For example, R=0 with 1/3
             // gives 0 + 255/3 = 85. The cast truncates, so the result stays within 0-255.
-            double lightSF = 0.16666666666666666;
-            double lightF = 0.3333333333333333;
-            double lightM = 0.5;
+            double light3Factor = 0.16666666666666666;
+            double light2Factor = 0.3333333333333333;
+            double light1Factor = 0.5;
 
             // Dark shades scale each channel toward 0. For example, R=200 with 5/6 gives 166.67,
             // which truncates to 166.
-            double darkF = 0.8333333333333334;
-            double darkM = 0.6666666666666666;
-            double darkSM = 0.5;
+            double dark1Factor = 0.8333333333333334;
+            double dark2Factor = 0.6666666666666666;
+            double dark3Factor = 0.5;
 
-            Application.Current.Resources["SystemAccentColorLight3"] = new Windows.UI.Color() { A = t.A, R = (byte)(t.R + (255 - t.R) * lightSF), B = (byte)(t.B + (255 - t.B) * lightSF), G = (byte)(t.G + (255 - t.G) * lightSF) };
-            Application.Current.Resources["SystemAccentColorLight2"] = new Windows.UI.Color() { A = t.A, R = (byte)(t.R + (255 - t.R) * lightF), B = (byte)(t.B + (255 - t.B) * lightF), G = (byte)(t.G + (255 - t.G) * lightF) };
-            Application.Current.Resources["SystemAccentColorLight1"] = new Windows.UI.Color() { A = t.A, R = (byte)(t.R + (255 - t.R) * lightM), B = (byte)(t.B + (255 - t.B) * lightM), G = (byte)(t.G + (255 - t.G) * lightM) };
-            Application.Current.Resources["SystemAccentColor"] = t;
-            Application.Current.Resources["SystemAccentColorDark1"] = new Windows.UI.Color() { A = t.A, R = (byte)(t.R * darkF), B = (byte)(t.B * darkF), G = (byte)(t.G * darkF) };
-            Application.Current.Resources["SystemAccentColorDark2"] = new Windows.UI.Color() { A = t.A, R = (byte)(t.R * darkM), B = (byte)(t.B * darkM), G = (byte)(t.G * darkM) };
-            Application.Current.Resources["SystemAccentColorDark3"] = new Windows.UI.Color() { A = t.A, R = (byte)(t.R * darkSM), B = (byte)(t.B * darkSM), G = (byte)(t.G * darkSM) };
+            Application.Current.Resources["SystemAccentColorLight3"] = new Windows.UI.Color() { A = accent.A, R = (byte)(accent.R + (255 - accent.R) * light3Factor), B = (byte)(accent.B + (255 - accent.B) * light3Factor), G = (byte)(accent.G + (255 - accent.G) * light3Factor) };
+            Application.Current.Resources["SystemAccentColorLight2"] = new Windows.UI.Color() { A = accent.A, R = (byte)(accent.R + (255 - accent.R) * light2Factor), B = (byte)(accent.B + (255 - accent.B) * light2Factor), G = (byte)(accent.G + (255 - accent.G) * light2Factor) };
+            Application.Current.Resources["SystemAccentColorLight1"] = new Windows.UI.Color() { A = accent.A, R = (byte)(accent.R + (255 - accent.R) * light1Factor), B = (byte)(accent.B + (255 - accent.B) * light1Factor), G = (byte)(accent.G + (255 - accent.G) * light1Factor) };
+            Application.Current.Resources["SystemAccentColor"] = accent;
+            Application.Current.Resources["SystemAccentColorDark1"] = new Windows.UI.Color() { A = accent.A, R = (byte)(accent.R * dark1Factor), B = (byte)(accent.B * dark1Factor), G = (byte)(accent.G * dark1Factor) };
+            Application.Current.Resources["SystemAccentColorDark2"] = new Windows.UI.Color() { A = accent.A, R = (byte)(accent.R * dark2Factor), B = (byte)(accent.B * dark2Factor), G = (byte)(accent.G * dark2Factor) };
+            Application.Current.Resources["SystemAccentColorDark3"] = new Windows.UI.Color() { A = accent.A, R = (byte)(accent.R * dark3Factor), B = (byte)(accent.B * dark3Factor), G = (byte)(accent.G * dark3Factor) };
 
             // Dark theme needs lighter fills and text for contrast, while light theme uses darker
             // ones. The casts throw NullReferenceException if a key holds no SolidColorBrush.
@@ -60,12 +60,12 @@ namespace AVC.Helpers
                 (Application.Current.Resources["AccentTextFillColorPrimaryBrush"] as SolidColorBrush).Color = (Windows.UI.Color)Application.Current.Resources["SystemAccentColorDark2"];
                 (Application.Current.Resources["AccentTextFillColorSecondaryBrush"] as SolidColorBrush).Color = (Windows.UI.Color)Application.Current.Resources["SystemAccentColorDark2"];
             }
-            (Application.Current.Resources["SystemControlHighlightAccentBrush"] as SolidColorBrush).Color = t;
-            (Application.Current.Resources["SystemControlRevealFocusVisualBrush"] as SolidColorBrush).Color = t;
+            (Application.Current.Resources["SystemControlHighlightAccentBrush"] as SolidColorBrush).Color = accent;
+            (Application.Current.Resources["SystemControlRevealFocusVisualBrush"] as SolidColorBrush).Color = accent;
 
             // ToList copies the matching entries first, because the loop writes into brushes while
             // walking the dictionary. The key match is case-insensitive and skips the shaded
-            // brushes set above, so they keep their shades instead of the base colour t.
+            // brushes set above, so they keep their shades instead of the accent colour itself.
             var shaded = new[] { "AccentFillColorDefaultBrush", "AccentFillColorSecondaryBrush", "AccentFillColorTertiaryBrush", "AccentTextFillColorPrimaryBrush", "AccentTextFillColorSecondaryBrush" };
             foreach (var r in Application.Current.Resources.Where(r => r.Key.ToString().ToLower().Contains("accent") && !shaded.Contains(r.Key.ToString())).ToList())
             {
@@ -74,12 +74,12 @@ namespace AVC.Helpers
                 {
                     // Brushes are mutated in place rather than replaced, so controls already bound
                     // to them pick up the new colour.
-                    item.Color = t;
+                    item.Color = accent;
                 }
                 else if (r.Value is AcrylicBrush)
                 {
-                    (r.Value as AcrylicBrush).TintColor = t;
-                    (r.Value as AcrylicBrush).FallbackColor = t;
+                    (r.Value as AcrylicBrush).TintColor = accent;
+                    (r.Value as AcrylicBrush).FallbackColor = accent;
                 }
             }
         }

@@ -110,10 +110,10 @@ namespace AVC.Pages
 
                 // The stored folder is a path string. GetFolderFromPathAsync throws if that path
                 // is no longer reachable; the default folder is then kept and the rest still runs.
-                var d = Settings.GetValue(Settings.DownloadFolderKey);
-                if (d != null)
+                var savedFolder = Settings.GetValue(Settings.DownloadFolderKey);
+                if (savedFolder != null)
                 {
-                    try { Globals.DestinationFolder = await StorageFolder.GetFolderFromPathAsync(d as string); } catch { }
+                    try { Globals.DestinationFolder = await StorageFolder.GetFolderFromPathAsync(savedFolder as string); } catch { }
                 }
 
                 var failedHistory = await HistoryManager.GetFailed();
