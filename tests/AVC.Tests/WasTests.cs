@@ -64,7 +64,8 @@ namespace AVC.Tests
             Avc.Click("PurchaseBtn");
             var purchase = Avc.Find<PurchaseOptionsUC>("PurchaseUC");
             var grid = Avc.Find<GridView>("GV", purchase);
-            Avc.WaitFor(() => purchase.IsLoaded && grid.Items.Count == 2 && grid.ContainerFromIndex(1) is GridViewItem { IsLoaded: true }, 20);
+            Avc.WaitFor(() => purchase.IsLoaded && grid.Items.Count == 2
+                && grid.Items.All(item => grid.ContainerFromItem(item) is GridViewItem { IsLoaded: true } card && Host.Texts(card).Count > 0), 20);
             Host.Invoke(() =>
             {
                 Assert.Same(MainWindow.CurrentMWindow, purchase.Window);
